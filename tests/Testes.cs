@@ -38,6 +38,7 @@ public class Testes
         Input.buttonsDown["Jump"] = true;
         jogador.SendMessage("Update");
         Assert.Equal(5, corpo.velocity.y);
+        jogador.SendMessage("OnCollisionExit2D", new Collision2D { gameObject = new GameObject() });
         jogador.SendMessage("Update");
         Assert.Equal(2.5f, corpo.velocity.y);
         jogador.SendMessage("Update");

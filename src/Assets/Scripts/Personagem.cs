@@ -95,7 +95,6 @@ public class Personagem : MonoBehaviour
 
     private void OnCollisionExit2D(Collision2D objetoTocado)
     {
-       ContadorPulos = 0;
 
        string nomeDaTag = objetoTocado.gameObject.tag;
 
