@@ -55,8 +55,7 @@ public class Personagem : MonoBehaviour
             ContadorPulos = ContadorPulos + 1;
 
             Vx = CorpoRigido.velocity.x;
-            Vector2 Velocidade = new Vector2(Vx,Vy);
-            CorpoRigido.velocity = Velocidade;
+            CorpoRigido.velocity = new Vector2(Vx,Vy);
         }
     }
 
@@ -76,8 +75,7 @@ public class Personagem : MonoBehaviour
 
         Vx = VelocidadeHorizontal * DirecaoHorizontal;
         Vy = CorpoRigido.velocity.y;
-        Vector2 Velocidade = new Vector2(Vx,Vy);
-        CorpoRigido.velocity = Velocidade;
+        CorpoRigido.velocity = new Vector2(Vx,Vy);
 
     }
 
